@@ -1,0 +1,9 @@
+namespace VDRNET.PluginTypes.ChannelImporters
+{
+    /// <summary>
+    /// Plugin type of channel importers.
+    /// </summary>
+    public interface IChannelImporter
+    {
+    }
+}

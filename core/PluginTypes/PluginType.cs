@@ -1,0 +1,8 @@
+namespace VDRNET.PluginTypes
+{
+    public enum PluginType
+    {
+        CaptureApplications = 0,
+        ChannelImporters = 1
+    }
+}
