@@ -12,6 +12,9 @@ using VDRNET.Core.Triggers;
 using VDRNET.PluginTypes;
 using Xunit;
 
+// Tests set environment variables and the program's globals.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace VDRNET.Tests
 {
     public class CoreTests
@@ -29,7 +32,9 @@ namespace VDRNET.Tests
             task.PreRecording = 120;
             task.Duration = minutes * 60 - 240;
             task.PostRecording = 60;
-            task.Trigger = new RunOnceTrigger(DateTime.Now.AddMinutes(startMinutes).AddSeconds(180));
+            // Whole seconds, as the configuration string keeps them.
+            DateTime start = DateTime.Now.AddMinutes(startMinutes).AddSeconds(180);
+            task.Trigger = new RunOnceTrigger(start.AddTicks(-(start.Ticks % TimeSpan.TicksPerSecond)));
             return task;
         }
 
