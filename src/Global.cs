@@ -26,7 +26,7 @@ namespace VDRNET.GUI
         static PluginManager _pluginManager;
         static ColumnManager _columnManager;
         static PasswordManager _passwordManager;
-        static Settings _settings;
+        static VDRNET.Core.Settings.Settings _settings;
         static ResourceManager _resourceManager;
         static LogManager _logManager;
 
@@ -58,7 +58,7 @@ namespace VDRNET.GUI
             get { return _passwordManager; }
         }
 
-        public static Settings Settings
+        public static VDRNET.Core.Settings.Settings Settings
         {
             get { return _settings; }
         }
@@ -248,11 +248,11 @@ namespace VDRNET.GUI
             string fileName = GetSettingsPath();
             if (File.Exists(fileName))
             {
-                _settings = Settings.LoadFromFile(fileName);
+                _settings = VDRNET.Core.Settings.Settings.LoadFromFile(fileName);
             }
             else
             {
-                _settings = new Settings();
+                _settings = new VDRNET.Core.Settings.Settings();
             }
         }
 
