@@ -42,7 +42,7 @@ namespace VDRNET.Tests
         /// </summary>
         private CaptureManager Start(Task task, Action<CaptureManager> countdown)
         {
-            var pluginManager = new PluginManager(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"));
+            var pluginManager = new PluginManager(Path.Combine(CoreTests.OutputDirectory, "plugins"));
             pluginManager.LoadPlugins(task.CaptureApplicationPluginId);
             var manager = new CaptureManager(pluginManager, _settings);
             manager.ExitSystem = task.ExitSystem;

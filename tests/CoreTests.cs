@@ -12,13 +12,15 @@ using VDRNET.Core.Triggers;
 using VDRNET.PluginTypes;
 using Xunit;
 
-// Tests set environment variables and the program's globals.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace VDRNET.Tests
 {
     public class CoreTests
     {
+        /// <summary>
+        /// The tests' build output, with the stand-in plugins in plugins/.
+        /// </summary>
+        public static readonly string OutputDirectory = Path.GetDirectoryName(typeof(CoreTests).Assembly.Location);
+
         /// <summary>
         /// An enabled task whose run starts the given minutes from now and lasts the given minutes.
         /// </summary>
@@ -169,7 +171,7 @@ namespace VDRNET.Tests
         public void PluginDiscovery()
         {
             string directory = NewDirectory();
-            string pluginFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testplugins", "TestPlugin.dll");
+            string pluginFile = Path.Combine(OutputDirectory, "testplugins", "TestPlugin.dll");
             File.Copy(pluginFile, Path.Combine(directory, "TestPlugin.dll"));
 
             var manager = new PluginManager(directory);
