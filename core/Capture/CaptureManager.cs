@@ -19,7 +19,7 @@ namespace VDRNET.Core.Capture
         /// <summary>
         /// Seconds the user has to abort the exit of the system.
         /// </summary>
-        public const int EXIT_SYSTEM_COUNTDOWN = 30;
+        private const int EXIT_SYSTEM_COUNTDOWN = 30;
 
         public class SystemExitCountdownStartedEventArgs : EventArgs
         {
