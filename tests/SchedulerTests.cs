@@ -39,8 +39,8 @@ namespace VDRNET.Tests
             Assert.Equivalent(task, loaded, true);
 
             string job = File.ReadAllText(Path.Combine(_folder, task.Id + ".job"));
-            Assert.Contains("<ApplicationName>/opt/vdrnet/VDRNET.exe</ApplicationName>", job);
-            Assert.Contains("<Parameters>-c " + task.ToConfigurationString().Replace("&", "&amp;") + "</Parameters>", job);
+            Assert.Contains("<Program>/opt/vdrnet/VDRNET.exe</Program>", job);
+            Assert.Contains("<Arguments>-c " + task.ToConfigurationString().Replace("&", "&amp;") + "</Arguments>", job);
             Assert.Contains("<AccountName>jane</AccountName>", job);
             Assert.DoesNotContain("secret", job);
 

@@ -5,7 +5,7 @@ using VDRNET.Core.ExitSystem;
 using VDRNET.Core.Plugins;
 using VDRNET.Core.Tasks;
 using VDRNET.PluginTypes.CaptureApplications;
-using WindowsController;
+using WindowsPower;
 
 namespace VDRNET.Core.Capture
 {
@@ -97,7 +97,7 @@ namespace VDRNET.Core.Capture
                         Raise(SystemExitCountdownStarted, new SystemExitCountdownStartedEventArgs(EXIT_SYSTEM_COUNTDOWN));
                         if (!_abort.WaitOne(0))
                         {
-                            PowerControl.ExitWindows((ExitAction)Enum.Parse(typeof(ExitAction), ExitSystem.ToString()));
+                            PowerControl.Exit((ExitAction)Enum.Parse(typeof(ExitAction), ExitSystem.ToString()));
                         }
                     }
                 }

@@ -11,7 +11,7 @@ namespace VDRNET.Core.Scheduler
     public class WindowsTaskScheduler : IScheduler
     {
         private const string ID_PREFIX = "VDRNET-";
-        private readonly ScheduledTasks _scheduledTasks = new ScheduledTasks();
+        private readonly JobScheduler _jobScheduler = new JobScheduler();
 
         public AccountInformation Account { get; set; }
         public string ArgumentsPrefix { get; set; }
@@ -19,12 +19,12 @@ namespace VDRNET.Core.Scheduler
 
         public bool NeedAccount
         {
-            get { return _scheduledTasks.NeedAccount; }
+            get { return _jobScheduler.NeedAccount; }
         }
 
         public bool AcceptEmptyPassword
         {
-            get { return _scheduledTasks.AcceptEmptyPassword; }
+            get { return _jobScheduler.AcceptEmptyPassword; }
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace VDRNET.Core.Scheduler
             get
             {
                 var ids = new List<string>();
-                foreach (string name in _scheduledTasks.GetTaskNames())
+                foreach (string name in _jobScheduler.GetJobNames())
                 {
                     if (name.StartsWith(ID_PREFIX, StringComparison.Ordinal))
                     {
@@ -56,8 +56,8 @@ namespace VDRNET.Core.Scheduler
         /// </summary>
         public Task LoadTask(string id)
         {
-            ScheduledJob job = _scheduledTasks.OpenTask(id);
-            Task task = Task.FromConfigurationString(job.Parameters.Substring(ArgumentsPrefix.Length));
+            ScheduledJob job = _jobScheduler.OpenJob(id);
+            Task task = Task.FromConfigurationString(job.Arguments.Substring(ArgumentsPrefix.Length));
             task.Id = id;
             switch (job.Status)
             {
@@ -67,7 +67,7 @@ namespace VDRNET.Core.Scheduler
                 case JobStatus.Running:
                     task.State = TaskState.Running;
                     break;
-                case JobStatus.Ready:
+                case JobStatus.Waiting:
                     task.State = TaskState.Scheduled;
                     break;
                 default:
@@ -79,9 +79,9 @@ namespace VDRNET.Core.Scheduler
 
         public void SaveTask(string id, Task task)
         {
-            ScheduledJob job = _scheduledTasks.CreateTask(id);
-            job.ApplicationName = Executable;
-            job.Parameters = ArgumentsPrefix + task.ToConfigurationString();
+            ScheduledJob job = _jobScheduler.CreateJob(id);
+            job.Program = Executable;
+            job.Arguments = ArgumentsPrefix + task.ToConfigurationString();
             // A task whose start has passed gets no trigger and is not scheduled.
             job.RunOnceTrigger = task.GetNextRuntime();
             job.Enabled = task.Enabled;
@@ -90,14 +90,14 @@ namespace VDRNET.Core.Scheduler
             job.DeleteWhenDone = task.DeleteWhenDone;
             if (Account != null)
             {
-                job.SetAccountInformation(Account.UserName, Account.Password);
+                job.SetAccount(Account.UserName, Account.Password);
             }
             job.Save();
         }
 
         public void DeleteTask(string id)
         {
-            _scheduledTasks.DeleteTask(id);
+            _jobScheduler.DeleteJob(id);
         }
     }
 }

@@ -4,7 +4,7 @@
 using System;
 using System.IO;
 
-namespace WindowsController
+namespace WindowsPower
 {
     public enum ExitAction
     {
@@ -17,9 +17,9 @@ namespace WindowsController
 
     public static class PowerControl
     {
-        public static void ExitWindows(ExitAction action)
+        public static void Exit(ExitAction action)
         {
-            string line = String.Format("{0:s} exit windows: {1}", DateTime.Now, action);
+            string line = String.Format("{0:s} exit system: {1}", DateTime.Now, action);
             Console.WriteLine(line);
             string log = Environment.GetEnvironmentVariable("VDRNET_POWER_LOG");
             if (!String.IsNullOrEmpty(log))

@@ -1,7 +1,7 @@
 // Stand-in for the Windows Task Scheduler and its library, which do not exist here. It keeps
 // each scheduled job as an XML file in a folder: VDRNET_TASKS_DIR when that environment variable
 // is set, else "TaskScheduler" in the user's application data. It starts no job: the stored
-// command line (ApplicationName followed by Parameters) is what a user runs to start one.
+// command line (Program followed by Arguments) is what a user runs to start one.
 using System;
 using System.IO;
 using System.Xml.Serialization;
@@ -10,21 +10,21 @@ namespace TaskScheduler
 {
     public enum JobStatus
     {
-        Ready,
+        Waiting,
         Running,
         Disabled,
-        NoMoreRuns
+        Finished
     }
 
     /// <summary>
     /// The scheduled jobs of this host.
     /// </summary>
-    public class ScheduledTasks
+    public class JobScheduler
     {
         private const string EXTENSION = ".job";
         private readonly string _folder;
 
-        public ScheduledTasks()
+        public JobScheduler()
         {
             _folder = Environment.GetEnvironmentVariable("VDRNET_TASKS_DIR");
             if (String.IsNullOrEmpty(_folder))
@@ -50,7 +50,7 @@ namespace TaskScheduler
             get { return false; }
         }
 
-        public string[] GetTaskNames()
+        public string[] GetJobNames()
         {
             string[] files = Directory.GetFiles(_folder, "*" + EXTENSION);
             for (int i = 0; i < files.Length; i++)
@@ -63,7 +63,7 @@ namespace TaskScheduler
         /// <summary>
         /// The stored job; null when there is none of that name.
         /// </summary>
-        public ScheduledJob OpenTask(string name)
+        public ScheduledJob OpenJob(string name)
         {
             string path = GetPath(name);
             if (!File.Exists(path))
@@ -82,12 +82,12 @@ namespace TaskScheduler
         /// <summary>
         /// A new job that replaces any of the same name once saved.
         /// </summary>
-        public ScheduledJob CreateTask(string name)
+        public ScheduledJob CreateJob(string name)
         {
             return new ScheduledJob { Path = GetPath(name) };
         }
 
-        public void DeleteTask(string name)
+        public void DeleteJob(string name)
         {
             File.Delete(GetPath(name));
         }
@@ -102,8 +102,8 @@ namespace TaskScheduler
     {
         [XmlIgnore]
         public string Path { get; set; }
-        public string ApplicationName { get; set; }
-        public string Parameters { get; set; }
+        public string Program { get; set; }
+        public string Arguments { get; set; }
         public DateTime? RunOnceTrigger { get; set; }
         public bool Enabled { get; set; }
         public bool WakeToRun { get; set; }
@@ -114,7 +114,7 @@ namespace TaskScheduler
         /// <summary>
         /// Only the account name is kept; the stand-in never needs the password.
         /// </summary>
-        public void SetAccountInformation(string accountName, string password)
+        public void SetAccount(string accountName, string password)
         {
             AccountName = accountName;
         }
@@ -133,9 +133,9 @@ namespace TaskScheduler
                 }
                 if (!RunOnceTrigger.HasValue || RunOnceTrigger.Value <= DateTime.Now)
                 {
-                    return JobStatus.NoMoreRuns;
+                    return JobStatus.Finished;
                 }
-                return JobStatus.Ready;
+                return JobStatus.Waiting;
             }
         }
 
