@@ -343,9 +343,12 @@ namespace VDRNET.GUI {
         private void TasksListViewColumnReordered(
             object sender, ColumnReorderedEventArgs e) {
             // Display indices are passed so that the stored column order follows what the user
-            // dragged.
+            // dragged. The list view's own reorder is cancelled and the headers are rebuilt in the
+            // stored order, so the view and the manager keep sharing column indices.
             Global.ColumnManager.ReorderColumn(e.OldDisplayIndex,
                                                e.NewDisplayIndex);
+            e.Cancel = true;
+            RefreshTasksListView();
             Global.SaveColumnManager();
         }
 

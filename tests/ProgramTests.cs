@@ -128,6 +128,20 @@ namespace VDRNET.Tests
                 Assert.Equal("ZDF", list.Items[0].SubItems[2].Text);
                 string status = GetField<ToolStripStatusLabel>(form, "nextTaskToolStripStatusLabel").Text;
                 Assert.EndsWith(": first", status);
+
+                // The Duration header dragged to the front, then the Name header widened: the
+                // stored Name column takes the new width.
+                typeof(MainForm).GetMethod("TasksListViewColumnReordered", BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Invoke(form, new object[] { list, new ColumnReorderedEventArgs(3, 0, list.Columns[3]) });
+                Assert.Equal(ColumnType.TaskDuration, Global.ColumnManager.Columns[0].Type);
+                foreach (ColumnHeader header in list.Columns)
+                {
+                    if (header.Text == new Column(ColumnType.TaskName, 0).GetText())
+                    {
+                        header.Width = 170;
+                    }
+                }
+                Assert.Equal(170, Global.ColumnManager.Columns[Global.ColumnManager.GetColumnIndexByType(ColumnType.TaskName)].Width);
                 form.Close();
             }
         }
