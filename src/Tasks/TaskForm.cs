@@ -676,9 +676,12 @@ namespace VDRNET.GUI.Tasks
         /// </summary>
         private void LoadDefaults()
         {
-            // One minute ahead, so a new task does not start in the past. The end time is then set
-            // from the designer's default duration.
+            // One minute ahead, so a new task does not start in the past. The flag keeps the start
+            // change from recalculating the duration from the stale end picker, so the end time is
+            // then set from the designer's default duration.
+            _disableTimeCalculation = true;
             startDateTimePicker.Value = DateTime.Now.AddMinutes(1);
+            _disableTimeCalculation = false;
             CalculateEndTime();
 
             // Must come before SetChannel and SetProfile, because changing the plugin clears both
