@@ -38,14 +38,12 @@ namespace VDRNET.GUI
 				_resourceManagers.Add(resource, reference);
 			}
 
-			System.Resources.ResourceManager resourceManager;
-			// If the cached manager has been collected, a new one is created and stored in the
-			// existing reference.
-			if (reference.IsAlive)
-			{
-				resourceManager = (System.Resources.ResourceManager)reference.Target;
-			}
-			else
+			// Target is read once, so a collection after this line cannot leave it null. If the
+			// cached manager has been collected, a new one is created and stored in the existing
+			// reference.
+			System.Resources.ResourceManager resourceManager =
+				(System.Resources.ResourceManager)reference.Target;
+			if (resourceManager == null)
 			{
 				resourceManager = CreateResourceManager(resource);
 				reference.Target = resourceManager;
