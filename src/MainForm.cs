@@ -56,7 +56,9 @@ namespace VDRNET.GUI {
         #region plugin menu
 
         private void PluginsToolStripMenuItemClick(object sender, EventArgs e) {
-            new PluginsForm(Global.PluginManager).ShowDialog();
+            using (var form = new PluginsForm(Global.PluginManager)) {
+                form.ShowDialog();
+            }
         }
 
         #endregion
@@ -537,9 +539,10 @@ namespace VDRNET.GUI {
                                                      EventArgs e) {
             Plugin<ICaptureApplication> plugin =
                 (sender as ToolStripMenuItem).Tag as Plugin<ICaptureApplication>;
-            new ManageChannelsForm(Global.ChannelManager.
-                                       GetChannelListForPlugin(plugin.PluginId)).
-                ShowDialog();
+            using (var form = new ManageChannelsForm(Global.ChannelManager.
+                                       GetChannelListForPlugin(plugin.PluginId))) {
+                form.ShowDialog();
+            }
             // Channels are saved after the dialog closes, whatever the dialog returned.
             Global.SaveChannelManager();
         }
@@ -552,8 +555,9 @@ namespace VDRNET.GUI {
             // Profiles are managed only when the loaded plugin reports support for them. Otherwise
             // the user gets a message.
             if (instance.SupportProfiles) {
-                new ManageProfilesForm(instance.GetProfileManager()).
-                    ShowDialog();
+                using (var form = new ManageProfilesForm(instance.GetProfileManager())) {
+                    form.ShowDialog();
+                }
             } else {
                 MessageBox.Show(
                     Global.ResourceManager.GetString(RESOURCE,
@@ -768,7 +772,9 @@ namespace VDRNET.GUI {
         }
 
         private void ShowLogManager() {
-            new ErrorLogForm(Global.LogManager).ShowDialog();
+            using (var form = new ErrorLogForm(Global.LogManager)) {
+                form.ShowDialog();
+            }
         }
 
         private void ShowErrorLogToolStripMenuItemClick(object sender,
@@ -833,7 +839,9 @@ namespace VDRNET.GUI {
         }
 
         private void AboutVDRNETToolStripMenuItemClick(object sender, EventArgs e) {
-            new AboutForm().ShowDialog();
+            using (var form = new AboutForm()) {
+                form.ShowDialog();
+            }
         }
 
         #endregion
