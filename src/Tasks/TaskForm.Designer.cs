@@ -38,7 +38,7 @@ namespace VDRNET.GUI.Tasks
 			this.exitSystemComboBox = new System.Windows.Forms.ComboBox();
 			this.label16 = new System.Windows.Forms.Label();
 			this.label15 = new System.Windows.Forms.Label();
-			this.postReordingNumericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.postRecordingNumericUpDown = new System.Windows.Forms.NumericUpDown();
 			this.label14 = new System.Windows.Forms.Label();
 			this.preRecordingNumericUpDown = new System.Windows.Forms.NumericUpDown();
 			this.label13 = new System.Windows.Forms.Label();
@@ -75,7 +75,7 @@ namespace VDRNET.GUI.Tasks
 			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
 			this.captureApplicationPluginPanel.SuspendLayout();
 			this.mainPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.postReordingNumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.postRecordingNumericUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.preRecordingNumericUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.wakeupDelayNumericUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.durationNumericUpDown)).BeginInit();
@@ -119,7 +119,7 @@ namespace VDRNET.GUI.Tasks
 			this.mainPanel.Controls.Add(this.exitSystemComboBox);
 			this.mainPanel.Controls.Add(this.label16);
 			this.mainPanel.Controls.Add(this.label15);
-			this.mainPanel.Controls.Add(this.postReordingNumericUpDown);
+			this.mainPanel.Controls.Add(this.postRecordingNumericUpDown);
 			this.mainPanel.Controls.Add(this.label14);
 			this.mainPanel.Controls.Add(this.preRecordingNumericUpDown);
 			this.mainPanel.Controls.Add(this.label13);
@@ -195,13 +195,13 @@ namespace VDRNET.GUI.Tasks
 			this.label15.TabIndex = 26;
 			this.label15.Text = "Minutes";
 			// 
-			// postReordingNumericUpDown
+			// postRecordingNumericUpDown
 			// 
-			this.postReordingNumericUpDown.Location = new System.Drawing.Point(97, 229);
-			this.postReordingNumericUpDown.Name = "postReordingNumericUpDown";
-			this.postReordingNumericUpDown.Size = new System.Drawing.Size(51, 20);
-			this.postReordingNumericUpDown.TabIndex = 25;
-			this.toolTip.SetToolTip(this.postReordingNumericUpDown, "Post-recording of the task");
+			this.postRecordingNumericUpDown.Location = new System.Drawing.Point(97, 229);
+			this.postRecordingNumericUpDown.Name = "postRecordingNumericUpDown";
+			this.postRecordingNumericUpDown.Size = new System.Drawing.Size(51, 20);
+			this.postRecordingNumericUpDown.TabIndex = 25;
+			this.toolTip.SetToolTip(this.postRecordingNumericUpDown, "Post-recording of the task");
 			// 
 			// label14
 			// 
@@ -570,7 +570,7 @@ namespace VDRNET.GUI.Tasks
 			this.captureApplicationPluginPanel.PerformLayout();
 			this.mainPanel.ResumeLayout(false);
 			this.mainPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.postReordingNumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.postRecordingNumericUpDown)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.preRecordingNumericUpDown)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.wakeupDelayNumericUpDown)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.durationNumericUpDown)).EndInit();
@@ -594,7 +594,7 @@ namespace VDRNET.GUI.Tasks
 		private System.Windows.Forms.CheckBox enabledCheckBox;
 		private System.Windows.Forms.NumericUpDown wakeupDelayNumericUpDown;
 		private System.Windows.Forms.NumericUpDown preRecordingNumericUpDown;
-		private System.Windows.Forms.NumericUpDown postReordingNumericUpDown;
+		private System.Windows.Forms.NumericUpDown postRecordingNumericUpDown;
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.Label label12;

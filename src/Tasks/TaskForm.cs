@@ -82,7 +82,7 @@ namespace VDRNET.GUI.Tasks
             wakeupDelayNumericUpDown.Maximum = Int32.MaxValue;
             preRecordingNumericUpDown.Maximum = Int32.MaxValue;
             durationNumericUpDown.Maximum = Int32.MaxValue;
-            postReordingNumericUpDown.Maximum = Int32.MaxValue;
+            postRecordingNumericUpDown.Maximum = Int32.MaxValue;
             // The pickers show the weekday plus the current culture's short date and short time.
             // Seconds are not shown, which matches GetStart and GetEnd dropping them.
             System.Globalization.DateTimeFormatInfo d = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat;
@@ -630,7 +630,7 @@ namespace VDRNET.GUI.Tasks
         /// <returns>Seconds to retrieve</returns>
         private Int32 GetPostRecording()
         {
-            return ((Int32)postReordingNumericUpDown.Value) * 60;
+            return ((Int32)postRecordingNumericUpDown.Value) * 60;
         }
 
         /// <summary>
@@ -668,7 +668,7 @@ namespace VDRNET.GUI.Tasks
         /// <param name="postRecording">Seconds to set</param>
         private void SetPostRecording(Int32 postRecording)
         {
-            postReordingNumericUpDown.Value = postRecording / 60;
+            postRecordingNumericUpDown.Value = postRecording / 60;
         }
 
         /// <summary>
