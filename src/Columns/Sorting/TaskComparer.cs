@@ -7,7 +7,7 @@ using VDRNET.Core.Tasks;
 namespace VDRNET.GUI.Columns.Sorting
 {
     /// <summary>
-    /// Sorts task list rows by one column; each row's Tag must hold the scheduler task name, since
+    /// Sorts task list rows by one column; each row's Tag must hold the scheduler task id, since
     /// every comparison reloads both tasks from the scheduler.
     /// </summary>
     public class TaskComparer : IComparer
@@ -28,11 +28,11 @@ namespace VDRNET.GUI.Columns.Sorting
 
             // Descending order is produced by swapping the two operands rather than negating the
             // result, so every case below stays written for ascending order.
-            string taskName1 = _ascending ? (string)item1.Tag : (string)item2.Tag;
-            string taskName2 = _ascending ? (string)item2.Tag : (string)item1.Tag;
+            string taskId1 = _ascending ? (string)item1.Tag : (string)item2.Tag;
+            string taskId2 = _ascending ? (string)item2.Tag : (string)item1.Tag;
 
-            TaskEx task1 = new TaskEx(Global.ChannelManager, Global.PluginManager, Global.Scheduler.LoadTask(taskName1));
-            TaskEx task2 = new TaskEx(Global.ChannelManager, Global.PluginManager, Global.Scheduler.LoadTask(taskName2));
+            TaskEx task1 = new TaskEx(Global.ChannelManager, Global.PluginManager, Global.Scheduler.LoadTask(taskId1));
+            TaskEx task2 = new TaskEx(Global.ChannelManager, Global.PluginManager, Global.Scheduler.LoadTask(taskId2));
 
             switch (_type)
             {
@@ -67,7 +67,7 @@ namespace VDRNET.GUI.Columns.Sorting
                     }
                     return CompareDateTime(date1, date2);
                 default:
-                    // Any other column falls back to an ordinal-by-culture comparison of the text
+                    // Any other column falls back to a culture-sensitive comparison of the text
                     // shown in its cell.
                     return String.Compare(Column.GetTaskCellText(task1, _type), Column.GetTaskCellText(task2, _type));
             }
