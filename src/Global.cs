@@ -166,9 +166,8 @@ namespace VDRNET.GUI
         /// </summary>
         private static void InitPluginManager()
         {
-            string pluginPath;
             // Plugins are looked up beside the executable, not in the user's profile.
-            pluginPath = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "plugins");
+            string pluginPath = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "plugins");
             _pluginManager = new PluginManager(pluginPath);
         }
 
@@ -272,10 +271,9 @@ namespace VDRNET.GUI
 
         private static string GetAppDataPath()
         {
-            // Uses the per-user roaming application data folder, despite the local variable's
-            // name.
-            string commonAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            return Path.Combine(commonAppDataPath, "vdrnet");
+            // Uses the per-user roaming application data folder.
+            string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            return Path.Combine(appDataPath, "vdrnet");
         }
 
         private static string GetGUIAppDataPath()
