@@ -10,7 +10,6 @@ using VDRNET.PluginTypes.CaptureApplications;
 using VDRNET.PluginTypes.Channels;
 using VDRNET.PluginTypes.Profiles;
 using VDRNET.GUI.Settings;
-using VDRNET.Core;
 using VDRNET.Core.Tasks;
 
 namespace VDRNET.GUI.Tasks
@@ -85,8 +84,8 @@ namespace VDRNET.GUI.Tasks
             postRecordingNumericUpDown.Maximum = Int32.MaxValue;
             // The pickers show the weekday plus the current culture's short date and short time.
             // Seconds are not shown, which matches GetStart and GetEnd dropping them.
-            System.Globalization.DateTimeFormatInfo d = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat;
-            startDateTimePicker.CustomFormat = String.Format("ddd, {0} - {1}", d.ShortDatePattern, d.ShortTimePattern);
+            System.Globalization.DateTimeFormatInfo dateTimeFormat = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat;
+            startDateTimePicker.CustomFormat = String.Format("ddd, {0} - {1}", dateTimeFormat.ShortDatePattern, dateTimeFormat.ShortTimePattern);
             endDateTimePicker.CustomFormat = startDateTimePicker.CustomFormat;
         }
 
@@ -189,10 +188,7 @@ namespace VDRNET.GUI.Tasks
         /// <param name="task">Task to load</param>
         private void LoadFromTask(Task task)
         {
-            // Wrap task in task ex
-            TaskEx taskEx = new TaskEx(Global.ChannelManager, Global.PluginManager, task);
-
-            SetName(taskEx.Task.Name);
+            SetName(task.Name);
             SetAutoGenerateFileName(task.AutogenerateFileName);
             // Selecting the plugin refills the channel and profile lists through
             // CaptureApplicationPluginComboBoxSelectedIndexChanged. The channel and profile must
@@ -227,7 +223,7 @@ namespace VDRNET.GUI.Tasks
         /// Saves settings to a given task
         /// </summary>
         /// <param name="task"></param>
-        private void SaveToTask(Core.Tasks.Task task)
+        private void SaveToTask(Task task)
         {
             task.Name = GetName();
             task.AutogenerateFileName = GetAutoGenerateFileName();
@@ -878,14 +874,14 @@ namespace VDRNET.GUI.Tasks
         /// Builds the task
         /// </summary>
         /// <returns></returns>
-        public Core.Tasks.Task Build()
+        public Task Build()
         {
-            Core.Tasks.Task task;
+            Task task;
             // In edit mode the task passed in is changed in place and returned, so the caller's
             // instance changes too.
             if (_edit == null)
             {
-                task = new Core.Tasks.Task();
+                task = new Task();
             }
             else
             {
