@@ -622,9 +622,9 @@ namespace VDRNET.GUI {
 
                     RefreshTasksListView();
 
-                    System.Environment.ExitCode = 0;
+                    Environment.ExitCode = 0;
                 } else {
-                    System.Environment.ExitCode = 1;
+                    Environment.ExitCode = 1;
                 }
             }
         }
@@ -642,9 +642,7 @@ namespace VDRNET.GUI {
 
         private Task GetTaskFromListViewItem(ListViewItem item) {
             var taskId = (string)item.Tag;
-            Task task = Global.Scheduler.LoadTask(taskId);
-
-            return task;
+            return Global.Scheduler.LoadTask(taskId);
         }
 
         private void EditTaskToolStripMenuItemClick(object sender, EventArgs e) {
@@ -828,9 +826,9 @@ namespace VDRNET.GUI {
             if (_deleteTaskArguments != null) {
                 // The exit code is 0 only when a task was actually deleted.
                 if (DeleteTaskByName(_deleteTaskArguments.TaskName)) {
-                    System.Environment.ExitCode = 0;
+                    Environment.ExitCode = 0;
                 } else {
-                    System.Environment.ExitCode = 1;
+                    Environment.ExitCode = 1;
                 }
             }
 

@@ -34,7 +34,7 @@ namespace VDRNET.GUI
 			System.WeakReference reference;
 			if (!_resourceManagers.TryGetValue(resource, out reference))
 			{
-				reference = new global::System.WeakReference(CreateResourceManager(resource));
+				reference = new System.WeakReference(CreateResourceManager(resource));
 				_resourceManagers.Add(resource, reference);
 			}
 
