@@ -47,7 +47,7 @@ namespace VDRNET.GUI
 						break;
 
 					case Action.DeleteTask:
-						Application.Run(new MainForm(CommandlineScanner.GetDeleteTasksArguments(args)));
+						Application.Run(new MainForm(CommandlineScanner.GetDeleteTaskArguments(args)));
 						break;
 
 					case Action.Invalid:

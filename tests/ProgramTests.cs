@@ -62,7 +62,7 @@ namespace VDRNET.Tests
             Assert.Equal(Action.DeleteTask, CommandlineScanner.GetAction(new[] { "-d", "News" }));
             Assert.Equal(Action.Invalid, CommandlineScanner.GetAction(new[] { "-x" }));
             Assert.Equal("cfg", CommandlineScanner.GetCaptureArguments(new[] { "-c", "cfg" }).TaskConfigurationString);
-            Assert.Equal("News", CommandlineScanner.GetDeleteTasksArguments(new[] { "--deletetask", "News" }).TaskName);
+            Assert.Equal("News", CommandlineScanner.GetDeleteTaskArguments(new[] { "--deletetask", "News" }).TaskName);
             Assert.Throws<ArgumentException>(() => CommandlineScanner.GetAddTaskArguments(new[] { "-d", "News" }));
             Assert.Throws<ArgumentException>(() => CommandlineScanner.GetCaptureArguments(new[] { "-c" }));
         }

@@ -54,7 +54,7 @@ namespace VDRNET.GUI.Commandline
             return new AddTaskArguments(args);
         }
 
-        public static DeleteTaskArguments GetDeleteTasksArguments(string[] args)
+        public static DeleteTaskArguments GetDeleteTaskArguments(string[] args)
         {
             if (GetAction(args) != Action.DeleteTask)
             {
